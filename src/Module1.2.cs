@@ -3,6 +3,7 @@ using System.Linq;
 
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
+namespace RGTNG5 {
 
 
 internal static partial class Module1
@@ -608,4 +609,5 @@ internal static partial class Module1
 			newAutoCorr = value;
 		return newAutoCorr;
 	}
+}
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
+namespace RGTNG5 {
 
 internal partial class Module1
 {
@@ -1362,4 +1363,5 @@ internal partial class Module1
 
         return result;
     }
+}
 }

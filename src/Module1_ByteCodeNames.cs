@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
+namespace RGTNG5 {
 
 internal partial class Module1 {
     private static bool newSdmInitialized;
@@ -45,6 +46,26 @@ internal partial class Module1 {
     private static int splashDur;
     private static bool defTurnInitialized;
     private static int defTurn;
+    private static bool defFillerInitialized;
+    private static string defFiller;
+    private static bool webPageLocInitialized;
+    private static string webPageLoc;
+    private static bool gameSaveLocInitialized;
+    private static string gameSaveLoc;
+    private static bool gameLoadLocInitialized;
+    private static string gameLoadLoc;
+    private static bool aWebPageLocInitialized;
+    private static string aWebPageLoc;
+    private static bool aGameSaveLocInitialized;
+    private static string aGameSaveLoc;
+    private static bool aGameLoadLocInitialized;
+    private static string aGameLoadLoc;
+    private static bool oldAnswBoxInitialized;
+    private static string oldAnswBox;
+    private static bool oldQuitMsgInitialized;
+    private static string oldQuitMsg;
+    private static bool openPathInitialized;
+    private static string openPath;
 
     //************************************************
     //** Access the new Sudden Death Mode Variable
@@ -485,6 +506,176 @@ internal partial class Module1 {
         return result;
     }
     //************************************************
+    //** Access the Default Filler of the Guess Box
+    //************************************************
+
+    internal static string accessDefFiller([MarshalAs(UnmanagedType.U1)] bool mode, string value) {
+        string result = null;
+        if (!defFillerInitialized) { defFiller = "Enter Guess Here"; defFillerInitialized = true; }
+        if (!mode) {
+            result = defFiller;
+        } else if (mode == true)  {
+            defFiller = value;
+            result = defFiller;
+        } else {
+            result = defFiller;
+        }
+        return result;
+    }
+    //************************************************
+    //** Access the Last Web Page Location
+    //************************************************
+
+    internal static string accessWebPageLoc([MarshalAs(UnmanagedType.U1)] bool mode, string value) {
+        string result = null;
+        if (!webPageLocInitialized) { webPageLoc = "gameSave.html"; webPageLocInitialized = true; }
+        if (!mode) {
+            result = webPageLoc;
+        } else if (mode == true)  {
+            webPageLoc = value;
+            result = webPageLoc;
+        } else {
+            result = webPageLoc;
+        }
+        return result;
+    }
+    //************************************************
+    //** Access the Last Game Save Location
+    //************************************************
+
+    internal static string accessGameSaveLoc([MarshalAs(UnmanagedType.U1)] bool mode, string value) {
+        string result = null;
+        if (!gameSaveLocInitialized) { gameSaveLoc = "gameSave.rgtng"; gameSaveLocInitialized = true; }
+        if (!mode) {
+            result = gameSaveLoc;
+        } else if (mode == true)  {
+            gameSaveLoc = value;
+            result = gameSaveLoc;
+        } else {
+            result = gameSaveLoc;
+        }
+        return result;
+    }
+    //************************************************
+    //** Access the Last Game Load Location
+    //************************************************
+
+    internal static string accessGameLoadLoc([MarshalAs(UnmanagedType.U1)] bool mode, string value) {
+        string result = null;
+        if (!gameLoadLocInitialized) { gameLoadLoc = "gameSave.rgtng"; gameLoadLocInitialized = true; }
+        if (!mode) {
+            result = gameLoadLoc;
+        } else if (mode == true)  {
+            gameLoadLoc = value;
+            result = gameLoadLoc;
+        } else {
+            result = gameLoadLoc;
+        }
+        return result;
+    }
+    //************************************************
+    //** Access the Auto Web Page Location
+    //************************************************
+
+    internal static string accessAWebPageLoc([MarshalAs(UnmanagedType.U1)] bool mode, string value) {
+        string result = null;
+        if (!aWebPageLocInitialized) { aWebPageLoc = "gameSave_auto.html"; aWebPageLocInitialized = true; }
+        if (!mode) {
+            result = aWebPageLoc;
+        } else if (mode == true)  {
+            aWebPageLoc = value;
+            result = aWebPageLoc;
+        } else {
+            result = aWebPageLoc;
+        }
+        return result;
+    }
+    //************************************************
+    //** Access the Auto Game Save Location
+    //************************************************
+
+    internal static string accessAGameSaveLoc([MarshalAs(UnmanagedType.U1)] bool mode, string value) {
+        string result = null;
+        if (!aGameSaveLocInitialized) { aGameSaveLoc = "gameSave_auto.rgtng"; aGameSaveLocInitialized = true; }
+        if (!mode) {
+            result = aGameSaveLoc;
+        } else if (mode == true)  {
+            aGameSaveLoc = value;
+            result = aGameSaveLoc;
+        } else {
+            result = aGameSaveLoc;
+        }
+        return result;
+    }
+    //************************************************
+    //** Access the Auto Game Load Location
+    //************************************************
+
+    internal static string accessAGameLoadLoc([MarshalAs(UnmanagedType.U1)] bool mode, string value) {
+        string result = null;
+        if (!aGameLoadLocInitialized) { aGameLoadLoc = "gameSave_auto.rgtng"; aGameLoadLocInitialized = true; }
+        if (!mode) {
+            result = aGameLoadLoc;
+        } else if (mode == true)  {
+            aGameLoadLoc = value;
+            result = aGameLoadLoc;
+        } else {
+            result = aGameLoadLoc;
+        }
+        return result;
+    }
+    //************************************************
+    //** Access the Old GTNG Answer Box
+    //************************************************
+
+    internal static string accessOldAnswBox([MarshalAs(UnmanagedType.U1)] bool mode, string value) {
+        string result = null;
+        if (!oldAnswBoxInitialized) { oldAnswBox = ""; oldAnswBoxInitialized = true; }
+        if (!mode) {
+            result = oldAnswBox;
+        } else if (mode == true)  {
+            oldAnswBox = value;
+            result = oldAnswBox;
+        } else {
+            result = oldAnswBox;
+        }
+        return result;
+    }
+    //************************************************
+    //** Access the Old GTNG Quit Message
+    //************************************************
+
+    internal static string accessOldQuitMsg([MarshalAs(UnmanagedType.U1)] bool mode, string value) {
+        string result = null;
+        if (!oldQuitMsgInitialized) { oldQuitMsg = "did not"; oldQuitMsgInitialized = true; }
+        if (!mode) {
+            result = oldQuitMsg;
+        } else if (mode == true)  {
+            oldQuitMsg = value;
+            result = oldQuitMsg;
+        } else {
+            result = oldQuitMsg;
+        }
+        return result;
+    }
+    //************************************************
+    //** Access the Open Old GTNG File Path
+    //************************************************
+
+    internal static string accessOpenPath([MarshalAs(UnmanagedType.U1)] bool mode, string value) {
+        string result = null;
+        if (!openPathInitialized) { openPath = ""; openPathInitialized = true; }
+        if (!mode) {
+            result = openPath;
+        } else if (mode == true)  {
+            openPath = value;
+            result = openPath;
+        } else {
+            result = openPath;
+        }
+        return result;
+    }
+    //************************************************
     //** newRandom
     //** Get A New Random number
     //************************************************
@@ -757,10 +948,10 @@ internal partial class Module1 {
         string returnString = null;
         int len;
 
-        // A path with no backslash makes LastIndexOf return -1, and Substring(0, -1) then throws
-        // ArgumentOutOfRangeException. For example, "C:\\games\\save.dat" gives "C:\\games".
-        len = path.LastIndexOf('\\');
-        returnString = path.Substring(0, len);
+        // The directory ends at the last backslash or slash; a path with neither has the
+        // directory "". For example, "C:\\games\\save.dat" gives "C:\\games".
+        len = path.LastIndexOfAny(new char[] { '\\', '/' });
+        returnString = len < 0 ? "" : path.Substring(0, len);
         return returnString;
     }
     //************************************************
@@ -771,9 +962,9 @@ internal partial class Module1 {
         string returnString = null;
         int len;
 
-        // With no backslash, len + 1 is 0 and the whole path comes back. For example,
+        // With no backslash or slash, len + 1 is 0 and the whole path comes back. For example,
         // "C:\\games\\save.dat" gives "save.dat".
-        len = path.LastIndexOf('\\');
+        len = path.LastIndexOfAny(new char[] { '\\', '/' });
         returnString = path.Substring(len + 1);
         return returnString;
     }
@@ -849,4 +1040,5 @@ internal partial class Module1 {
     internal static unsafe void ResetCounter() {
         adr = 0;
     }
+}
 }

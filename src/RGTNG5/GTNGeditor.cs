@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 
@@ -653,6 +654,101 @@ namespace RGTNG5
 		private void corrBoxOld_CheckedChanged(object sender, EventArgs e)
 		{
 			Module1.accessOldAutoCorr(true, this.corrBoxOld.Checked);
+		}
+
+		private void GTNGeditor_Load(object sender, EventArgs e)
+		{
+			this.fillBoxes();
+		}
+
+		/// <summary>
+		/// Shows the values held in Module1 in every box, as New does but without resetting them.
+		/// </summary>
+		private void fillBoxes()
+		{
+			this.startBoxOld.Value = (decimal)Module1.accessOldStart(false, 100);
+			this.endBoxOld.Value = (decimal)Module1.accessOldEnd(false, 200);
+			this.answerBoxOld.Text = Module1.accessOldAnswBox(false, "");
+			this.guessesBoxOld.Value = (decimal)Module1.accessOldGuessesLeft(false, 15);
+			this.levelBoxOld.Value = (decimal)Module1.accessOldLevel(false, 1);
+			this.scoreOldBox.Value = (decimal)Module1.accessOldScore(false, 0);
+			this.quitMsgBoxOld.Text = Module1.accessOldQuitMsg(false, "did not");
+			this.mystNumBoxOld.Value = (decimal)Module1.accessMystNum(false, 1);
+			this.newRndBoxOld.Checked = Module1.accessOldReRnd(false, true);
+			this.restAnswBoxOld.Checked = Module1.accessOldRestAnsw(false, false);
+			this.corrBoxOld.Checked = Module1.accessOldAutoCorr(false, true);
+		}
+
+		/// <summary>
+		/// Reads a .gtng file, one value a line in the order New sets them, into Module1, keeps it
+		/// as the open file and refills the boxes.
+		/// </summary>
+		private void openOldFile(string path)
+		{
+			string[] lines = File.ReadAllLines(path);
+			Module1.accessOldStart(true, int.Parse(lines[0]));
+			Module1.accessOldEnd(true, int.Parse(lines[1]));
+			Module1.accessOldAnswBox(true, lines[2]);
+			Module1.accessOldGuessesLeft(true, int.Parse(lines[3]));
+			Module1.accessOldLevel(true, int.Parse(lines[4]));
+			Module1.accessOldScore(true, int.Parse(lines[5]));
+			Module1.accessOldQuitMsg(true, lines[6]);
+			Module1.accessMystNum(true, int.Parse(lines[7]));
+			Module1.accessOldReRnd(true, bool.Parse(lines[8]));
+			Module1.accessOldRestAnsw(true, bool.Parse(lines[9]));
+			Module1.accessOldAutoCorr(true, bool.Parse(lines[10]));
+			Module1.accessOpenPath(true, path);
+			this.fillBoxes();
+		}
+
+		private void saveOldFile(string path)
+		{
+			File.WriteAllLines(path, new string[] {
+				"" + Module1.accessOldStart(false, 100),
+				"" + Module1.accessOldEnd(false, 200),
+				Module1.accessOldAnswBox(false, ""),
+				"" + Module1.accessOldGuessesLeft(false, 15),
+				"" + Module1.accessOldLevel(false, 1),
+				"" + Module1.accessOldScore(false, 0),
+				Module1.accessOldQuitMsg(false, "did not"),
+				"" + Module1.accessMystNum(false, 1),
+				"" + Module1.accessOldReRnd(false, true),
+				"" + Module1.accessOldRestAnsw(false, false),
+				"" + Module1.accessOldAutoCorr(false, true)});
+		}
+
+		private void loadChangesToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			this.loadOldFileDlg.ShowDialog();
+			if (Module1.accessFileDlgSt(false, 0) == 4)
+			{
+				Module1.accessFileDlgSt(true, 0);
+				this.openOldFile(this.loadOldFileDlg.FileName);
+			}
+		}
+
+		private void saveChangesToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			this.saveOldFile(Module1.accessOpenPath(false, ""));
+		}
+
+		private void saveAsToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			this.saveFileDlg.ShowDialog();
+			if (Module1.accessFileDlgSt(false, 0) == 5)
+			{
+				Module1.accessFileDlgSt(true, 0);
+				this.saveOldFile(this.saveFileDlg.FileName);
+				Module1.accessOpenPath(true, this.saveFileDlg.FileName);
+			}
+		}
+
+		/// <summary>
+		/// Reads the open file again, which throws away the changes made since it was saved.
+		/// </summary>
+		private void resetToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			this.openOldFile(Module1.accessOpenPath(false, ""));
 		}
 
 		private void loadOldFileDlg_FileOk(object sender, CancelEventArgs e)
