@@ -87,16 +87,14 @@ internal static partial class Module1
 	// show the log so far in a read-only window that does not block the game
 	private static void showLog()
 	{
-		TextBox logBox = new TextBox();
-		logBox.Multiline = true;
-		logBox.ReadOnly = true;
-		logBox.ScrollBars = ScrollBars.Both;
-		logBox.Dock = DockStyle.Fill;
+		ListBox logList = new ListBox();
+		logList.Dock = DockStyle.Fill;
+		logList.HorizontalScrollbar = true;
 		if (File.Exists(logPath()))
-			logBox.Lines = File.ReadAllLines(logPath());
+			logList.Items.AddRange(File.ReadAllLines(logPath()));
 		Form logWindow = new Form();
 		logWindow.Text = "Log";
-		logWindow.Controls.Add(logBox);
+		logWindow.Controls.Add(logList);
 		logWindow.Show();
 	}
 

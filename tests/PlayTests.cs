@@ -153,7 +153,7 @@ namespace RGTNG5.Tests
                 Assert.True(Module1.accessLogMode(false, false));
                 Guess(1, "DBZ_LOG_SHOW");
                 Form log = Application.OpenForms.Cast<Form>().Single(form => form.Text == "Log");
-                Assert.Contains("Guess: Player 1 Clicked Guess Button", ((TextBox)log.Controls[0]).Text);
+                Assert.Contains("Guess: Player 1 Clicked Guess Button", ((ListBox)log.Controls[0]).Items.Cast<string>());
 
                 Guess(1, "DBZ_VAR_LEVEL 5");
                 Guess(1, "DBZ_ACT_SDM");

@@ -33,6 +33,10 @@ namespace RGTNG5.Tests
             }
             foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
                 form.Dispose();
+        }
+
+        public static void DeleteFiles()
+        {
             foreach (int mode in new[] { 1, 2 })
             {
                 File.Delete(Module1.settingsPath(mode));
@@ -42,6 +46,7 @@ namespace RGTNG5.Tests
 
         public static MainWindow Start()
         {
+            DeleteFiles();
             ResetModule();
             Module1.accessAITime(true, 0);
             return Show();
