@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 
 namespace RGTNG5 {
@@ -122,7 +121,6 @@ internal static partial class Module1
 		int value;
 		if (code.Length == 2 && code[0].StartsWith("DBZ_VAR_", StringComparison.Ordinal) && int.TryParse(code[1], out value))
 		{
-			log(true, "Cheat: Player " + plr.id + " Variable " + code[0] + " set to " + value);
 			switch (code[0].Substring(8))
 			{
 				case "EBASE":
@@ -160,7 +158,6 @@ internal static partial class Module1
 			}
 			return true;
 		}
-		log(true, "Cheat: Player " + plr.id + " Command " + plr.AnswerBox);
 		switch (plr.AnswerBox)
 		{
 			case "DBZ_ACC_RNDNUM":

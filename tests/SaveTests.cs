@@ -90,6 +90,11 @@ namespace RGTNG5.Tests
                 Assert.Equal("Level: 3 (0)", P(1).ou_level.Text);
                 Assert.Equal("Guess a number between 100 and 200", P(1).ou_guessANum.Text);
             }
+            ResetModule();
+            Module1.accessGameLoadAuto(true, true);
+            Module1.accessAGameLoadLoc(true, Temp("missing.rgtng"));
+            using (Show())
+                Assert.Equal("Level: 1 (0)", P(1).ou_level.Text);
         }
     }
 }

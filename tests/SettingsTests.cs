@@ -31,6 +31,11 @@ namespace RGTNG5.Tests
             Assert.Equal("Last Web=gameSave.html", lines[0]);
             Assert.Contains("AI Time=1000", lines);
             Assert.Contains("Def Turn=1", lines);
+            Module1.addFileKey("AI Time", "2000", false, 2);
+            lines = File.ReadAllLines(Module1.settingsPath(2));
+            Assert.Equal(19, lines.Length);
+            Assert.Equal("2000", Module1.getFileValue("AI Time", 2));
+            Assert.Equal("", Module1.getFileValue("AI", 2));
             using (Show())
             {
                 Assert.Equal("Enter Guess Here", P(1).ou_answerBox.Text);
@@ -125,6 +130,18 @@ namespace RGTNG5.Tests
                 }
                 DeleteFiles();
             }
+        }
+
+        // Browse opens each dialog on the stored location, which may be a bare file name.
+        [Fact]
+        public void LocationsSplitAtTheLastSlashOrBackslash()
+        {
+            Assert.Equal("", Module1.getDirectory("gameSave.html"));
+            Assert.Equal("gameSave.html", Module1.getFileName("gameSave.html"));
+            Assert.Equal("/home/me/games", Module1.getDirectory("/home/me/games/save.rgtng"));
+            Assert.Equal("save.rgtng", Module1.getFileName("/home/me/games/save.rgtng"));
+            Assert.Equal("C:\\games", Module1.getDirectory("C:\\games\\save.rgtng"));
+            Assert.Equal("save.rgtng", Module1.getFileName("C:\\games\\save.rgtng"));
         }
 
         [Fact]
