@@ -79,6 +79,20 @@ namespace RGTNG5.Tests
         }
 
         [Fact]
+        public void ComputerTickedMidRoundGuessesInsideTheRange()
+        {
+            using (Start())
+            {
+                P(2).rndNum = 199;
+                Guess(1, "1");
+                Guess(2, "101");
+                Guess(1, "1");
+                P(2).ou_AI.Checked = true;
+                Assert.InRange(int.Parse(P(2).ou_answerBox.Text), P(2).start, P(2).end);
+            }
+        }
+
+        [Fact]
         public void SuddenDeathWonByItsStarter()
         {
             using (Start())

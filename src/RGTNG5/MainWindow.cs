@@ -417,12 +417,16 @@ namespace RGTNG5
         }
 
         /// <summary>
-        /// Sets the player's controls for who plays it; a computer switched on during its own turn
-        /// moves at once.
+        /// Sets the player's controls for who plays it; a computer switched on starts from the
+        /// player's range, and moves at once during its own turn.
         /// </summary>
         private void computerChanged(int id, bool computer)
         {
             Module1.testTurn(id);
+            if (computer)
+            {
+                Module1.accessLCheck(id, true, 3);
+            }
             if (computer && Module1.accessTurn(false, 1) == id)
             {
                 Module1.invokeTurn(id);
