@@ -50,10 +50,9 @@ internal static partial class Module1
 	internal static unsafe NativeBuffer* edw(NativeBuffer* what, String to)
 	{
 		// The handle is never freed here, so the string stays pinned in the GC handle table until
-		// it is released elsewhere. Only the low 32 bits of the handle are stored, which truncates
-		// it in a 64-bit process.
+		// it is released elsewhere. The whole handle is stored, a full word in a 64-bit process.
 		IntPtr handle = (IntPtr)GCHandle.Alloc((object)to);
-		*(int*)what = handle.ToInt32();
+		*(IntPtr*)what = handle;
 		return what;
 	}
 
@@ -250,9 +249,12 @@ internal static partial class Module1
 					// value come from separate calls.
 					while (GetTickCount() <= startTick + (uint)accessAITime(false, 1000)) { }
 					autoMove(p1, p2);
-					// rou_Guess ends by calling invokeTurn for the other player, so two computer
-					// players recurse turn after turn without returning to the message loop.
-					rou_Guess(p1);
+					// rou_Guess ends by calling invokeTurn for the other player, so the guess runs
+					// from a timer on the message loop; two computer players then take turns
+					// without recursing, and the window paints and takes input between moves.
+					Timer move = new Timer { Interval = 1 };
+					move.Tick += (sender, e) => { move.Dispose(); rou_Guess(p1); };
+					move.Start();
 				}
 				refreshWindowStats(p2);
 				refreshWindowStats(p1);
@@ -287,7 +289,9 @@ internal static partial class Module1
 					log(true, "P2 AI - Pausing for " + pause.ToString() + " milliseconds due to Sudden Death");
 					while (GetTickCount() <= startTick + (uint)accessAITime(false, 1000)) { }
 					autoMove(p2, p1);
-					rou_Guess(p2);
+					Timer move = new Timer { Interval = 1 };
+					move.Tick += (sender, e) => { move.Dispose(); rou_Guess(p2); };
+					move.Start();
 				}
 				refreshWindowStats(p1);
 				refreshWindowStats(p2);

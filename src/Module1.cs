@@ -232,11 +232,10 @@ internal partial class Module1
         return;
     }
 
-    internal static void addSlashes(string @string)
+    internal static string addSlashes(string @string)
     {
         log(true, "Add Slashes - String^: " + @string);
-        @string.Replace("\\", "\\\\");
-        return;
+        return @string.Replace("\\", "\\\\");
     }
 
     internal static unsafe std.StreamBuffer* SetStreamBuffer(std.FileStreamBuf* c, sbyte* _Buffer, int _Count)

@@ -692,9 +692,9 @@ internal partial class Module1 {
 
         log(true, "New Random: Player: " + plr.id + " Start: " + start + " End: " + end);
         old = accessRandom(plr, false, 0);
-        // The seed mixes wall-clock seconds with half the tick count, so two calls within the same
-        // second still differ as long as the tick count has moved on by at least two milliseconds.
-        srand((uint)GetTimeSeconds(null) + GetTickCount() / 2);
+        // The seed mixes wall-clock seconds with half the tick count and the generator's next draw,
+        // so two calls within the same tick, as for both players at a reset, still differ.
+        srand((uint)GetTimeSeconds(null) + GetTickCount() / 2 + (uint)rand());
         range = end - start + 1;
         // The C runtime rand() returns 0 to 32767, so dividing by 32768.0 gives a fraction below
         // 1, and the result stays within start to end inclusive. For example, start 1, end 10 and

@@ -69,6 +69,7 @@ namespace RGTNG5.Tests
                 for (int move = 0; move < 5 && P(2).level == 1; move++)
                 {
                     Guess(1, "1");
+                    WaitForTurn(1);
                     int guess = int.Parse(P(2).ou_answerBox.Text);
                     Assert.True(direction < 0 ? guess < last : guess > last, "guess " + guess + " after " + last);
                     Assert.InRange(guess, 100, 200);
@@ -89,6 +90,22 @@ namespace RGTNG5.Tests
                 Guess(1, "1");
                 P(2).ou_AI.Checked = true;
                 Assert.InRange(int.Parse(P(2).ou_answerBox.Text), P(2).start, P(2).end);
+            }
+        }
+
+        // Each computer move returns to the message loop, where a Computer box can be unticked.
+        [Fact]
+        public void TwoComputersTakeTurnsThroughTheMessageLoop()
+        {
+            using (Start())
+            {
+                P(2).ou_AI.Checked = true;
+                P(1).ou_AI.Checked = true;
+                P(2).ou_AI.Checked = false;
+                WaitForTurn(2);
+                Assert.Equal(1, P(1).guesses);
+                Assert.Equal(2, Module1.accessTurn(false, 1));
+                Assert.True(P(2).ou_GuessBtn.Enabled);
             }
         }
 

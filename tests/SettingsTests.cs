@@ -47,12 +47,12 @@ namespace RGTNG5.Tests
         public void DialogShowsSavesAndTheNextStartUsesTheValues()
         {
             FirstStart();
-            Module1.accessAITime(true, 3000);
+            Module1.accessAITime(true, 2500);
             Module1.accessAISDMOdds(true, 7);
             Module1.accessAIAccur(true, 4);
             Module1.accessDefFiller(true, "Your guess");
             Module1.accessDefTurn(true, 2);
-            Module1.accessSplashDur(true, 0);
+            Module1.accessSplashDur(true, 1500);
             Module1.accessCheatsDis(true, true);
             Module1.accessWebPageDef(true, true);
             Module1.accessGameSaveAuto(true, true);
@@ -63,22 +63,22 @@ namespace RGTNG5.Tests
             {
                 settings.Show();
                 Assert.Equal("Your guess", Get<TextBox>(settings, "defFiller").Text);
-                Assert.Equal(3m, Get<NumericUpDown>(settings, "AIPlanningTime").Value);
+                Assert.Equal(2.5m, Get<NumericUpDown>(settings, "AIPlanningTime").Value);
                 Assert.Equal(4, Get<TrackBar>(settings, "AIAccur").Value);
                 Assert.True(Get<CheckBox>(settings, "disCheats").Checked);
                 Assert.Equal("/games/load.rgtng", Get<TextBox>(settings, "lastGameLoadLoc").Text);
                 settings.button1.PerformClick();
             }
             string[] lines = File.ReadAllLines(Module1.settingsPath(2));
-            foreach (string line in new[] { "AI Time=3000", "AI SDM Odds=7", "AI Accur=4", "Filler=Your guess", "Def Turn=2", "Splash Dur=0",
+            foreach (string line in new[] { "AI Time=2500", "AI SDM Odds=7", "AI Accur=4", "Filler=Your guess", "Def Turn=2", "Splash Dur=1500",
                 "Cheat Dis=True", "Web Def=True", "Save Def=False", "Save Auto=True", "Last Load=/games/load.rgtng", "Web Auto Path=auto.html" })
                 Assert.Contains(line, lines);
 
             Restart();
-            Assert.Equal(3000, Module1.accessAITime(false, 0));
+            Assert.Equal(2500, Module1.accessAITime(false, 0));
             Assert.Equal(7, Module1.accessAISDMOdds(false, 0));
             Assert.Equal(4, Module1.accessAIAccur(false, 0));
-            Assert.Equal(0, Module1.accessSplashDur(false, 1));
+            Assert.Equal(1500, Module1.accessSplashDur(false, 1));
             Assert.True(Module1.accessWebPageDef(false, false));
             Assert.True(Module1.accessGameSaveAuto(false, false));
             Assert.Equal("/games/load.rgtng", Module1.accessGameLoadLoc(false, ""));
@@ -106,6 +106,8 @@ namespace RGTNG5.Tests
                     Get<CheckBox>(settings, "disCheats").Checked = true;
                     Get<NumericUpDown>(settings, "defTurn").Value = 2;
                     Assert.True(Module1.accessCheatsDis(false, false));
+                    Get<NumericUpDown>(settings, "AIPlanningTime").Value = 0.5m;
+                    Assert.Equal(500, Module1.accessAITime(false, 0));
                     Get<Button>(settings, "cancelBtn").PerformClick();
                 }
                 Assert.False(Module1.accessCheatsDis(false, false));

@@ -77,6 +77,16 @@ namespace RGTNG5.Tests
             P(id).ou_GuessBtn.PerformClick();
         }
 
+        // A computer's guess runs from a timer: the message loop runs until the turn has come.
+        public static void WaitForTurn(int turn)
+        {
+            for (int pass = 0; pass < 500 && Module1.accessTurn(false, 1) != turn; pass++)
+            {
+                System.Threading.Thread.Sleep(2);
+                Application.DoEvents();
+            }
+        }
+
         public static T Get<T>(object form, string name)
         {
             return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);

@@ -900,11 +900,11 @@ namespace RGTNG5
             // Stored values must therefore fit: planning time 0 to 5 seconds, sudden-death odds 2
             // to 10, accuracy 0 to 20, splash 0 to 60 seconds, turn 1 or 2. Times are held in
             // milliseconds, so 1000 shows as 1 second.
-            AIPlanningTime.Value = (decimal)(RGTNG5.Module1.accessAITime(false, 1000) / 1000);
+            AIPlanningTime.Value = RGTNG5.Module1.accessAITime(false, 1000) / 1000m;
             AISDMTen.Value = (decimal)RGTNG5.Module1.accessAISDMOdds(false, 5);
             AIAccur.Value = RGTNG5.Module1.accessAIAccur(false, 5);
 
-            splashDur.Value = (decimal)(RGTNG5.Module1.accessSplashDur(false, 2000) / 1000);
+            splashDur.Value = RGTNG5.Module1.accessSplashDur(false, 2000) / 1000m;
             defTurn.Value = (decimal)RGTNG5.Module1.accessDefTurn(false, 1);
             // A TrackBar raises ValueChanged only when the value actually changes. If the stored
             // accuracy equals the control's current value, the example labels would keep their
@@ -1199,10 +1199,9 @@ namespace RGTNG5
             RGTNG5.Module1.addFileKey("Filler", defFiller.Text, false, RGTNG5.Module1.accessSettSave(false,2));
 
             decimal testDec = (AIPlanningTime.Value);
-            // decimal.ToInt32 drops the fraction before scaling. For example, 2.7 seconds is
-            // stored as 2000 milliseconds, and 0.5 as 0. Splash duration and the planning-time
-            // handler use the same conversion.
-            Int32 testInt = (decimal.ToInt32(AIPlanningTime.Value) * 1000);
+            // Seconds are scaled before the conversion, so 2.7 seconds is stored as 2700
+            // milliseconds. Splash duration and the planning-time handler use the same conversion.
+            Int32 testInt = decimal.ToInt32(AIPlanningTime.Value * 1000);
             RGTNG5.Module1.addFileKey("AI Time", testInt.ToString(), false, RGTNG5.Module1.accessSettSave(false,2));
 
             testDec = (AISDMTen.Value);
@@ -1213,7 +1212,7 @@ namespace RGTNG5
             RGTNG5.Module1.addFileKey("AI Accur", testInt3.ToString(), false, RGTNG5.Module1.accessSettSave(false,2));
 
             testDec = (splashDur.Value);
-            Int32 testInt4 = (decimal.ToInt32(splashDur.Value) * 1000);
+            Int32 testInt4 = decimal.ToInt32(splashDur.Value * 1000);
             RGTNG5.Module1.addFileKey("Splash Dur", testInt4.ToString(), false, RGTNG5.Module1.accessSettSave(false,2));
 
             testDec = (defTurn.Value);
@@ -1276,13 +1275,13 @@ namespace RGTNG5
             RGTNG5.Module1.accessDefFiller(true, defFiller.Text);
 
             testDec = (AIPlanningTime.Value);
-            RGTNG5.Module1.accessAITime(true, decimal.ToInt32(AIPlanningTime.Value) * 1000);
+            RGTNG5.Module1.accessAITime(true, decimal.ToInt32(AIPlanningTime.Value * 1000));
             testDec = (AISDMTen.Value);
             RGTNG5.Module1.accessAISDMOdds(true, decimal.ToInt32(AISDMTen.Value));
             RGTNG5.Module1.accessAIAccur(true, AIAccur.Value);
 
             testDec = (splashDur.Value);
-            RGTNG5.Module1.accessSplashDur(true, decimal.ToInt32(splashDur.Value) * 1000);
+            RGTNG5.Module1.accessSplashDur(true, decimal.ToInt32(splashDur.Value * 1000));
             testDec = (defTurn.Value);
             RGTNG5.Module1.accessDefTurn(true, decimal.ToInt32(defTurn.Value));
 
@@ -1334,15 +1333,14 @@ namespace RGTNG5
         }
 
         /// <summary>
-        /// Applies the planning time to Module1 at once, in milliseconds, with the fraction dropped
-        /// as in Save.
+        /// Applies the planning time to Module1 at once, in milliseconds, as in Save.
         /// </summary>
         private void AIPlanningTime_ValueChanged(object sender, EventArgs e)
         {
             decimal test = AIPlanningTime.Value;
             decimal test2 = AIPlanningTime.Value;
 
-            Int32 test3 = decimal.ToInt32(test2) * 1000;
+            Int32 test3 = decimal.ToInt32(test2 * 1000);
 
             Module1.accessAITime(true, test3);
         }
@@ -1380,13 +1378,13 @@ namespace RGTNG5
         }
 
         /// <summary>
-        /// Applies the splash duration at once, in milliseconds, with the fraction dropped.
+        /// Applies the splash duration at once, in milliseconds.
         /// </summary>
         private void splashDur_ValueChanged(object sender, EventArgs e)
         {
             decimal test = splashDur.Value;
             decimal test2 = splashDur.Value;
-            Int32 test3 = decimal.ToInt32(test2) * 1000;
+            Int32 test3 = decimal.ToInt32(test2 * 1000);
             RGTNG5.Module1.accessSplashDur(true, test3);
         }
 
