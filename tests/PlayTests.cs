@@ -90,6 +90,7 @@ namespace RGTNG5.Tests
                 Guess(1, "1");
                 P(2).ou_AI.Checked = true;
                 Assert.InRange(int.Parse(P(2).ou_answerBox.Text), P(2).start, P(2).end);
+                WaitForTurn(1);
             }
         }
 
@@ -99,6 +100,8 @@ namespace RGTNG5.Tests
         {
             using (Start())
             {
+                // A number outside the range, so the first guess always misses.
+                P(1).rndNum = 1;
                 P(2).ou_AI.Checked = true;
                 P(1).ou_AI.Checked = true;
                 P(2).ou_AI.Checked = false;
