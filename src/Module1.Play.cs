@@ -47,7 +47,7 @@ internal static partial class Module1
 	}
 
 	// store a handle to the string in the first word of the buffer
-	internal static unsafe NativeBuffer* edw(NativeBuffer* what, String to)
+	internal static unsafe NativeBuffer* AllocStringHandle(NativeBuffer* what, String to)
 	{
 		// The handle is never freed here, so the string stays pinned in the GC handle table until
 		// it is released elsewhere. The whole handle is stored, a full word in a 64-bit process.
@@ -411,7 +411,7 @@ internal static partial class Module1
 		if (accessWebPageAuto(false, false))
 			saveGameHTML(true);
 		if (accessGameSaveAuto(false, false))
-			saveGameNative2(1);
+			saveGameNative(1);
 		plr.AnswerBox = plr.ou_answerBox.Text;
 		// Checks run in order: default text, then cheat codes, then a numeric guess; only a valid
 		// numeric guess passes the turn.
@@ -571,7 +571,7 @@ internal static partial class Module1
 	}
 
 	// settings for "NEW GAME"
-	internal static int useNewAuto(bool access, int value)
+	internal static int accessNewAuto(bool access, int value)
 	{
 		if (access)
 			newAuto = value;

@@ -275,7 +275,7 @@ internal static partial class Module1
 	}
 
 	// save the game: 1 = to the auto save location, otherwise as Default says
-	internal static void saveGameNative2(int useAutoPath)
+	internal static void saveGameNative(int useAutoPath)
 	{
 		log(true, "Save Game: Auto Path " + useAutoPath);
 		string path = accessAGameSaveLoc(false, "gameSave_auto.rgtng");
@@ -300,9 +300,9 @@ internal static partial class Module1
 		File.WriteAllLines(path, lines);
 	}
 
-	// load a game that saveGameNative2 wrote: 1 = from the auto load location, otherwise as Default
+	// load a game that saveGameNative wrote: 1 = from the auto load location, otherwise as Default
 	// says; a file that is not there is skipped
-	internal static void loadGameNative2(int useAutoPath)
+	internal static void loadGameNative(int useAutoPath)
 	{
 		log(true, "Load Game: Auto Path " + useAutoPath);
 		string path = accessAGameLoadLoc(false, "gameSave_auto.rgtng");

@@ -736,7 +736,7 @@ internal partial class Module1
 
     internal static unsafe void ReleaseErrorBase(errorThrown* c)
     {
-        DestroyString((std.NativeSlot*)((int)c + 4));
+        DestroyString((std.NativeString*)((int)c + 4));
         return;
     }
 
@@ -744,7 +744,7 @@ internal partial class Module1
     internal static unsafe errorThrown* AssignError(errorThrown* c, errorThrown* o)
     {
         *((int*)c + 0) = *((int*)o + 0);
-        CopyString((std.NativeSlot*)((int)c + 4), (std.NativeSlot*)((int)o + 4));
+        CopyString((std.NativeString*)((int)c + 4), (std.NativeString*)((int)o + 4));
         return c;
     }
 
@@ -902,25 +902,25 @@ internal partial class Module1
         return;
     }
 
-    internal static unsafe std.NativeSlot* CreateStringFromPtr(std.NativeSlot* c, sbyte* _Ptr)
+    internal static unsafe std.NativeString* CreateStringFromPtr(std.NativeString* c, sbyte* _Ptr)
     {
-        std.NativeSlot* result = CreateStringFromPtr2(c, _Ptr);
+        std.NativeString* result = CreateStringFromPtr2(c, _Ptr);
         return result;
     }
 
-    internal static unsafe uint GetStringLength(std.NativeSlot* c)
+    internal static unsafe uint GetStringLength(std.NativeString* c)
     {
         uint result = *((uint*)c + 5);
         return result;
     }
 
-    internal static unsafe std.NativeSlot* CreateStringFromPtr2(std.NativeSlot* c, sbyte* _Ptr)
+    internal static unsafe std.NativeString* CreateStringFromPtr2(std.NativeString* c, sbyte* _Ptr)
     {
-        std.NativeSlot* result = CreateStringFromPtr2(c, _Ptr, GetCStringLength(_Ptr));
+        std.NativeString* result = CreateStringFromPtr2(c, _Ptr, GetCStringLength(_Ptr));
         return result;
     }
 
-    internal static unsafe std.StringRef* CopyStringTo(std.NativeSlot* c, std.StringRef* s)
+    internal static unsafe std.StringRef* CopyStringTo(std.NativeString* c, std.StringRef* s)
     {
         AssignStringRef(s, (std.StringRef*)c);
         std.StringRef* result = s;
@@ -928,7 +928,7 @@ internal partial class Module1
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsEqualString(std.NativeSlot* _Left, std.NativeSlot* _Right)
+    internal static unsafe bool IsEqualString(std.NativeString* _Left, std.NativeString* _Right)
     {
         int num;
         if (CompareStrings(_Left, _Right) == 0)
@@ -945,7 +945,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe sbyte* GetCharAt(std.NativeSlot* c, uint _Off)
+    internal static unsafe sbyte* GetCharAt(std.NativeString* c, uint _Off)
     {
         // An offset equal to the length is accepted, which points at the end of the data.
         if (_Off > *((uint*)c + 5))
@@ -968,7 +968,7 @@ internal partial class Module1
     /// Compares at most _N0 characters from _Off against _Count characters of _Ptr. The offset must
     /// not exceed the length.
     /// </summary>
-    internal static unsafe int CompareStrings(std.NativeSlot* c, uint _Off, uint _N0, sbyte* _Ptr, uint _Count)
+    internal static unsafe int CompareStrings(std.NativeString* c, uint _Off, uint _N0, sbyte* _Ptr, uint _Count)
     {
         if (*((uint*)c + 5) < _Off)
         {
@@ -1029,7 +1029,7 @@ internal partial class Module1
         return result2;
     }
 
-    internal static unsafe int CompareStrings(std.NativeSlot* c, std.NativeSlot* _Right)
+    internal static unsafe int CompareStrings(std.NativeString* c, std.NativeString* _Right)
     {
         // The whole of c is compared against the whole of _Right.
         int result = CompareStrings(c, 0u, *((uint*)c + 5), GetStringData(_Right), GetStringSize(_Right));

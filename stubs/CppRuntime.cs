@@ -144,18 +144,18 @@ namespace RGTNG5
             return len;
         }
 
-        internal static unsafe sbyte* GetStringData(std.NativeSlot* c) {
+        internal static unsafe sbyte* GetStringData(std.NativeString* c) {
             if (*((uint*)c + 6) >= 16) {
                 return (sbyte*)*((int*)c + 1);
             }
             return (sbyte*)c + 4;
         }
 
-        internal static unsafe uint GetStringSize(std.NativeSlot* c) {
+        internal static unsafe uint GetStringSize(std.NativeString* c) {
             return *((uint*)c + 5);
         }
 
-        internal static unsafe std.NativeSlot* CreateStringFromPtr2(std.NativeSlot* c, sbyte* _Ptr, uint _Count) {
+        internal static unsafe std.NativeString* CreateStringFromPtr2(std.NativeString* c, sbyte* _Ptr, uint _Count) {
             *((uint*)c + 6) = 15;
             if (_Count >= 16) {
                 *((int*)c + 1) = (int)@new(_Count + 1);
@@ -168,16 +168,16 @@ namespace RGTNG5
             return c;
         }
 
-        internal static unsafe void CopyString(std.NativeSlot* c, std.NativeSlot* _Right) {
+        internal static unsafe void CopyString(std.NativeString* c, std.NativeString* _Right) {
             CreateStringFromPtr2(c, GetStringData(_Right), GetStringSize(_Right));
         }
 
         internal static unsafe void AssignStringRef(std.StringRef* c, std.StringRef* _Right) {
-            DestroyString((std.NativeSlot*)c);
-            CopyString((std.NativeSlot*)c, (std.NativeSlot*)_Right);
+            DestroyString((std.NativeString*)c);
+            CopyString((std.NativeString*)c, (std.NativeString*)_Right);
         }
 
-        internal static unsafe void DestroyString(std.NativeSlot* c) {
+        internal static unsafe void DestroyString(std.NativeString* c) {
             if (*((uint*)c + 6) >= 16) {
                 Marshal.FreeHGlobal((IntPtr)(*((int*)c + 1)));
             }

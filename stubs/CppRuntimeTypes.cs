@@ -37,7 +37,7 @@ namespace RGTNG5
         internal struct _Mutex { }
         // A narrow string: int 0 is unused, ints 1-4 hold up to 15 characters in place or, from
         // a capacity of 16, int 1 points at the heap copy; int 5 is the size, int 6 the capacity.
-        internal struct NativeSlot { }
+        internal struct NativeString { }
         internal struct StringRef { }
     }
 

@@ -67,7 +67,7 @@ namespace RGTNG5.Tests
                 Assert.Equal(4, Get<TrackBar>(settings, "AIAccur").Value);
                 Assert.True(Get<CheckBox>(settings, "disCheats").Checked);
                 Assert.Equal("/games/load.rgtng", Get<TextBox>(settings, "lastGameLoadLoc").Text);
-                settings.button1.PerformClick();
+                settings.saveBtn.PerformClick();
             }
             string[] lines = File.ReadAllLines(Module1.settingsPath(2));
             foreach (string line in new[] { "AI Time=2500", "AI SDM Odds=7", "AI Accur=4", "Filler=Your guess", "Def Turn=2", "Splash Dur=1500",

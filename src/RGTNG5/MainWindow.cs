@@ -379,7 +379,7 @@ namespace RGTNG5
             Module1.obtainStartupCheats(p2, Module1.accessSettSave(false, 2));
             if (Module1.accessGameLoadAuto(false, false))
             {
-                Module1.loadGameNative2(1);
+                Module1.loadGameNative(1);
             }
             Module1.refreshWindowStats(p1);
             Module1.refreshWindowStats(p2);
@@ -435,12 +435,12 @@ namespace RGTNG5
 
         private void saveGameToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Module1.saveGameNative2(0);
+            Module1.saveGameNative(0);
         }
 
         private void loadGameToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Module1.loadGameNative2(0);
+            Module1.loadGameNative(0);
         }
 
         private void exportWebPageToolStripMenuItem_Click(object sender, EventArgs e)

@@ -79,7 +79,7 @@ namespace RGTNG5
             this.saveWebFileDlg = new System.Windows.Forms.SaveFileDialog();
             this.loadGameDlg = new System.Windows.Forms.OpenFileDialog();
             this.toolTipPal = new System.Windows.Forms.Label();
-            this.button1 = new System.Windows.Forms.Button();
+            this.saveBtn = new System.Windows.Forms.Button();
             this.cancelBtn = new System.Windows.Forms.Button();
             this.mergeBtn = new System.Windows.Forms.Button();
             this.settingTab.SuspendLayout();
@@ -313,7 +313,7 @@ namespace RGTNG5
             this.LWSLBrowse.TabIndex = 3;
             this.LWSLBrowse.Text = "Browse";
             this.LWSLBrowse.UseVisualStyleBackColor = true;
-            this.LWSLBrowse.Click += new System.EventHandler(this.button1_Click);
+            this.LWSLBrowse.Click += new System.EventHandler(this.LWSLBrowse_Click);
             // 
             // LWSLDef
             // 
@@ -757,15 +757,15 @@ namespace RGTNG5
             this.toolTipPal.Text = "Loading...";
             this.toolTipPal.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // button1
+            // saveBtn
             // 
-            this.button1.Location = new System.Drawing.Point(547, 290);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(70, 23);
-            this.button1.TabIndex = 26;
-            this.button1.Text = "Save";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click_1);
+            this.saveBtn.Location = new System.Drawing.Point(547, 290);
+            this.saveBtn.Name = "saveBtn";
+            this.saveBtn.Size = new System.Drawing.Size(70, 23);
+            this.saveBtn.TabIndex = 26;
+            this.saveBtn.Text = "Save";
+            this.saveBtn.UseVisualStyleBackColor = true;
+            this.saveBtn.Click += new System.EventHandler(this.saveBtn_Click);
             // 
             // cancelBtn
             // 
@@ -795,7 +795,7 @@ namespace RGTNG5
             this.ClientSize = new System.Drawing.Size(630, 316);
             this.Controls.Add(this.mergeBtn);
             this.Controls.Add(this.cancelBtn);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.saveBtn);
             this.Controls.Add(this.toolTipPal);
             this.Controls.Add(this.settingTab);
             this.DoubleBuffered = true;
@@ -838,7 +838,7 @@ namespace RGTNG5
         /// when that code is seen. The state is reset to 0 afterwards so a later cancel is not
         /// mistaken for a pick.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void LWSLBrowse_Click(object sender, EventArgs e)
         {
             //File Open Dlg
             saveWebFileDlg.FileName = RGTNG5.Module1.getFileName(RGTNG5.Module1.accessWebPageLoc(false, "gameSave.html"));
@@ -1154,10 +1154,10 @@ namespace RGTNG5
         /// written passes true as the third argument, so "Last Web" must stay first when keys are
         /// added or reordered. If that box is empty, no call passes true.
         /// </summary>
-        private void button1_Click_1(object sender, EventArgs e)
+        private void saveBtn_Click(object sender, EventArgs e)
         {
-            RGTNG5.player newPlayer = null;
-            RGTNG5.player oldPlayer = null;
+            RGTNG5.player player1 = null;
+            RGTNG5.player player2 = null;
             // Empty path boxes are neither written nor applied, so the previously stored path
             // survives a cleared box.
             if (lWebPageLoc.Text != "")
@@ -1223,15 +1223,15 @@ namespace RGTNG5
             // filler and the filler has actually changed. Text the player has typed is left alone.
             // This comparison has to run before accessDefFiller is updated below, or the old
             // default would already be gone.
-            newPlayer = RGTNG5.Module1.getBIPlayer(1);
-            oldPlayer = RGTNG5.Module1.getBIPlayer(2);
-            if (newPlayer.ou_answerBox.Text == Module1.accessDefFiller(false, "Enter Guess Here") && Module1.accessDefFiller(false, "Enter Guess Here") != defFiller.Text)
+            player1 = RGTNG5.Module1.getBIPlayer(1);
+            player2 = RGTNG5.Module1.getBIPlayer(2);
+            if (player1.ou_answerBox.Text == Module1.accessDefFiller(false, "Enter Guess Here") && Module1.accessDefFiller(false, "Enter Guess Here") != defFiller.Text)
             {
-                newPlayer.ou_answerBox.Text = defFiller.Text;
+                player1.ou_answerBox.Text = defFiller.Text;
             }
-            if (oldPlayer.ou_answerBox.Text == RGTNG5.Module1.accessDefFiller(false, "Enter Guess Here") && Module1.accessDefFiller(false, "Enter Guess Here") != defFiller.Text)
+            if (player2.ou_answerBox.Text == RGTNG5.Module1.accessDefFiller(false, "Enter Guess Here") && Module1.accessDefFiller(false, "Enter Guess Here") != defFiller.Text)
             {
-                oldPlayer.ou_answerBox.Text = defFiller.Text;
+                player2.ou_answerBox.Text = defFiller.Text;
             }
 
             if (lWebPageLoc.Text != "") 
@@ -1418,7 +1418,7 @@ namespace RGTNG5
         private void mergeBtn_Click(object sender, EventArgs e)
         {
             RGTNG5.Module1.accessSettSave(true, 2);
-            button1_Click_1(sender, e);
+            saveBtn_Click(sender, e);
         }
 
         /// <summary>
@@ -1474,7 +1474,7 @@ namespace RGTNG5
         private System.Windows.Forms.TextBox AWSL_Box;
         private System.Windows.Forms.Label label6;
         private System.Windows.Forms.Label toolTipPal;
-        public System.Windows.Forms.Button button1;
+        public System.Windows.Forms.Button saveBtn;
         private System.Windows.Forms.TabPage tabPage3;
         private System.Windows.Forms.Label label7;
         private System.Windows.Forms.Label label8;
