@@ -525,20 +525,14 @@ namespace RGTNG5
 			// Resets every stored field to new-file defaults through Module1, then mirrors each
 			// into its control. Each Value assignment fires that control's ValueChanged handler,
 			// which writes the same value back, so the order of the pairs does not matter.
-			int num = (int)Module1.accessOldStart(true, 100);
-			this.startBoxOld.Value = (decimal)num;
-			int num2 = (int)Module1.accessOldEnd(true, 200);
-			this.endBoxOld.Value = (decimal)num2;
+			this.startBoxOld.Value = Module1.accessOldStart(true, 100);
+			this.endBoxOld.Value = Module1.accessOldEnd(true, 200);
 			this.answerBoxOld.Text = Module1.accessOldAnswBox(true, "");
-			int num3 = (int)Module1.accessOldGuessesLeft(true, 15);
-			this.guessesBoxOld.Value = (decimal)num3;
-			int num4 = (int)Module1.accessOldLevel(true, 1);
-			this.levelBoxOld.Value = (decimal)num4;
-			int num5 = (int)Module1.accessOldScore(true, 0);
-			this.scoreOldBox.Value = (decimal)num5;
+			this.guessesBoxOld.Value = Module1.accessOldGuessesLeft(true, 15);
+			this.levelBoxOld.Value = Module1.accessOldLevel(true, 1);
+			this.scoreOldBox.Value = Module1.accessOldScore(true, 0);
 			this.quitMsgBoxOld.Text = Module1.accessOldQuitMsg(true, "did not");
-			int num6 = (int)Module1.accessMystNum(true, 1);
-			this.mystNumBoxOld.Value = (decimal)num6;
+			this.mystNumBoxOld.Value = Module1.accessMystNum(true, 1);
 			this.newRndBoxOld.Checked = Module1.accessOldReRnd(true, true);
 			this.restAnswBoxOld.Checked = Module1.accessOldRestAnsw(true, false);
 			this.corrBoxOld.Checked = Module1.accessOldAutoCorr(true, true);
@@ -583,20 +577,17 @@ namespace RGTNG5
 		private void scoreOldBox_ValueChanged(object sender, EventArgs e)
 		{
 			// The box's range is -9999 to 9999, so decimal.ToInt32 cannot overflow here.
-			int num = decimal.ToInt32(this.scoreOldBox.Value);
-			Module1.accessOldScore(true, num);
+			Module1.accessOldScore(true, decimal.ToInt32(this.scoreOldBox.Value));
 		}
 
 		private void startBoxOld_ValueChanged(object sender, EventArgs e)
 		{
-			int num = decimal.ToInt32(this.startBoxOld.Value);
-			Module1.accessOldStart(true, num);
+			Module1.accessOldStart(true, decimal.ToInt32(this.startBoxOld.Value));
 		}
 
 		private void endBoxOld_ValueChanged(object sender, EventArgs e)
 		{
-			int num = decimal.ToInt32(this.endBoxOld.Value);
-			Module1.accessOldEnd(true, num);
+			Module1.accessOldEnd(true, decimal.ToInt32(this.endBoxOld.Value));
 		}
 
 		/// <summary>
@@ -615,14 +606,12 @@ namespace RGTNG5
 
 		private void guessesBoxOld_ValueChanged(object sender, EventArgs e)
 		{
-			int num = decimal.ToInt32(this.guessesBoxOld.Value);
-			Module1.accessOldGuessesLeft(true, num);
+			Module1.accessOldGuessesLeft(true, decimal.ToInt32(this.guessesBoxOld.Value));
 		}
 
 		private void levelBoxOld_ValueChanged(object sender, EventArgs e)
 		{
-			int num = decimal.ToInt32(this.levelBoxOld.Value);
-			Module1.accessOldLevel(true, num);
+			Module1.accessOldLevel(true, decimal.ToInt32(this.levelBoxOld.Value));
 		}
 
 		private void quitMsgBoxOld_TextChanged(object sender, EventArgs e)
@@ -637,8 +626,7 @@ namespace RGTNG5
 
 		private void mystNumBoxOld_ValueChanged(object sender, EventArgs e)
 		{
-			int num = decimal.ToInt32(this.mystNumBoxOld.Value);
-			Module1.accessMystNum(true, num);
+			Module1.accessMystNum(true, decimal.ToInt32(this.mystNumBoxOld.Value));
 		}
 
 		private void newRndBoxOld_CheckedChanged(object sender, EventArgs e)
@@ -666,14 +654,14 @@ namespace RGTNG5
 		/// </summary>
 		private void fillBoxes()
 		{
-			this.startBoxOld.Value = (decimal)Module1.accessOldStart(false, 100);
-			this.endBoxOld.Value = (decimal)Module1.accessOldEnd(false, 200);
+			this.startBoxOld.Value = Module1.accessOldStart(false, 100);
+			this.endBoxOld.Value = Module1.accessOldEnd(false, 200);
 			this.answerBoxOld.Text = Module1.accessOldAnswBox(false, "");
-			this.guessesBoxOld.Value = (decimal)Module1.accessOldGuessesLeft(false, 15);
-			this.levelBoxOld.Value = (decimal)Module1.accessOldLevel(false, 1);
-			this.scoreOldBox.Value = (decimal)Module1.accessOldScore(false, 0);
+			this.guessesBoxOld.Value = Module1.accessOldGuessesLeft(false, 15);
+			this.levelBoxOld.Value = Module1.accessOldLevel(false, 1);
+			this.scoreOldBox.Value = Module1.accessOldScore(false, 0);
 			this.quitMsgBoxOld.Text = Module1.accessOldQuitMsg(false, "did not");
-			this.mystNumBoxOld.Value = (decimal)Module1.accessMystNum(false, 1);
+			this.mystNumBoxOld.Value = Module1.accessMystNum(false, 1);
 			this.newRndBoxOld.Checked = Module1.accessOldReRnd(false, true);
 			this.restAnswBoxOld.Checked = Module1.accessOldRestAnsw(false, false);
 			this.corrBoxOld.Checked = Module1.accessOldAutoCorr(false, true);

@@ -901,11 +901,11 @@ namespace RGTNG5
             // to 10, accuracy 0 to 20, splash 0 to 60 seconds, turn 1 or 2. Times are held in
             // milliseconds, so 1000 shows as 1 second.
             AIPlanningTime.Value = RGTNG5.Module1.accessAITime(false, 1000) / 1000m;
-            AISDMTen.Value = (decimal)RGTNG5.Module1.accessAISDMOdds(false, 5);
+            AISDMTen.Value = RGTNG5.Module1.accessAISDMOdds(false, 5);
             AIAccur.Value = RGTNG5.Module1.accessAIAccur(false, 5);
 
             splashDur.Value = RGTNG5.Module1.accessSplashDur(false, 2000) / 1000m;
-            defTurn.Value = (decimal)RGTNG5.Module1.accessDefTurn(false, 1);
+            defTurn.Value = RGTNG5.Module1.accessDefTurn(false, 1);
             // A TrackBar raises ValueChanged only when the value actually changes. If the stored
             // accuracy equals the control's current value, the example labels would keep their
             // designer state, so the handler is called by hand.
@@ -1156,8 +1156,6 @@ namespace RGTNG5
         /// </summary>
         private void saveBtn_Click(object sender, EventArgs e)
         {
-            RGTNG5.player player1 = null;
-            RGTNG5.player player2 = null;
             // Empty path boxes are neither written nor applied, so the previously stored path
             // survives a cleared box.
             if (lWebPageLoc.Text != "")
@@ -1198,33 +1196,23 @@ namespace RGTNG5
 
             RGTNG5.Module1.addFileKey("Filler", defFiller.Text, false, RGTNG5.Module1.accessSettSave(false,2));
 
-            decimal testDec = (AIPlanningTime.Value);
             // Seconds are scaled before the conversion, so 2.7 seconds is stored as 2700
             // milliseconds. Splash duration and the planning-time handler use the same conversion.
-            Int32 testInt = decimal.ToInt32(AIPlanningTime.Value * 1000);
-            RGTNG5.Module1.addFileKey("AI Time", testInt.ToString(), false, RGTNG5.Module1.accessSettSave(false,2));
+            RGTNG5.Module1.addFileKey("AI Time", decimal.ToInt32(AIPlanningTime.Value * 1000).ToString(), false, RGTNG5.Module1.accessSettSave(false,2));
 
-            testDec = (AISDMTen.Value);
-            Int32 testInt2 = decimal.ToInt32(AISDMTen.Value);
-            RGTNG5.Module1.addFileKey("AI SDM Odds", testInt2.ToString(), false, RGTNG5.Module1.accessSettSave(false,2));
-            Int32 testInt3 = AIAccur.Value;
+            RGTNG5.Module1.addFileKey("AI SDM Odds", decimal.ToInt32(AISDMTen.Value).ToString(), false, RGTNG5.Module1.accessSettSave(false,2));
+            RGTNG5.Module1.addFileKey("AI Accur", AIAccur.Value.ToString(), false, RGTNG5.Module1.accessSettSave(false,2));
 
-            RGTNG5.Module1.addFileKey("AI Accur", testInt3.ToString(), false, RGTNG5.Module1.accessSettSave(false,2));
+            RGTNG5.Module1.addFileKey("Splash Dur", decimal.ToInt32(splashDur.Value * 1000).ToString(), false, RGTNG5.Module1.accessSettSave(false,2));
 
-            testDec = (splashDur.Value);
-            Int32 testInt4 = decimal.ToInt32(splashDur.Value * 1000);
-            RGTNG5.Module1.addFileKey("Splash Dur", testInt4.ToString(), false, RGTNG5.Module1.accessSettSave(false,2));
-
-            testDec = (defTurn.Value);
-            Int32 testInt5 = decimal.ToInt32(defTurn.Value);
-            RGTNG5.Module1.addFileKey("Def Turn", testInt5.ToString(), false, RGTNG5.Module1.accessSettSave(false,2));
+            RGTNG5.Module1.addFileKey("Def Turn", decimal.ToInt32(defTurn.Value).ToString(), false, RGTNG5.Module1.accessSettSave(false,2));
 
             // The guess box of each player is replaced only when it still shows the old default
             // filler and the filler has actually changed. Text the player has typed is left alone.
             // This comparison has to run before accessDefFiller is updated below, or the old
             // default would already be gone.
-            player1 = RGTNG5.Module1.getBIPlayer(1);
-            player2 = RGTNG5.Module1.getBIPlayer(2);
+            RGTNG5.player player1 = RGTNG5.Module1.getBIPlayer(1);
+            RGTNG5.player player2 = RGTNG5.Module1.getBIPlayer(2);
             if (player1.ou_answerBox.Text == Module1.accessDefFiller(false, "Enter Guess Here") && Module1.accessDefFiller(false, "Enter Guess Here") != defFiller.Text)
             {
                 player1.ou_answerBox.Text = defFiller.Text;
@@ -1274,15 +1262,11 @@ namespace RGTNG5
             // value.
             RGTNG5.Module1.accessDefFiller(true, defFiller.Text);
 
-            testDec = (AIPlanningTime.Value);
             RGTNG5.Module1.accessAITime(true, decimal.ToInt32(AIPlanningTime.Value * 1000));
-            testDec = (AISDMTen.Value);
             RGTNG5.Module1.accessAISDMOdds(true, decimal.ToInt32(AISDMTen.Value));
             RGTNG5.Module1.accessAIAccur(true, AIAccur.Value);
 
-            testDec = (splashDur.Value);
             RGTNG5.Module1.accessSplashDur(true, decimal.ToInt32(splashDur.Value * 1000));
-            testDec = (defTurn.Value);
             RGTNG5.Module1.accessDefTurn(true, decimal.ToInt32(defTurn.Value));
 
             this.Close();
@@ -1337,12 +1321,7 @@ namespace RGTNG5
         /// </summary>
         private void AIPlanningTime_ValueChanged(object sender, EventArgs e)
         {
-            decimal test = AIPlanningTime.Value;
-            decimal test2 = AIPlanningTime.Value;
-
-            Int32 test3 = decimal.ToInt32(test2 * 1000);
-
-            Module1.accessAITime(true, test3);
+            Module1.accessAITime(true, decimal.ToInt32(AIPlanningTime.Value * 1000));
         }
 
         /// <summary>
@@ -1350,10 +1329,7 @@ namespace RGTNG5
         /// </summary>
         private void AISDMTen_ValueChanged(object sender, EventArgs e)
         {
-            decimal test = AISDMTen.Value;
-            decimal test2 = AISDMTen.Value;
-
-            Module1.accessAISDMOdds(true, decimal.ToInt32(test2));
+            Module1.accessAISDMOdds(true, decimal.ToInt32(AISDMTen.Value));
         }
 
         /// <summary>
@@ -1382,10 +1358,7 @@ namespace RGTNG5
         /// </summary>
         private void splashDur_ValueChanged(object sender, EventArgs e)
         {
-            decimal test = splashDur.Value;
-            decimal test2 = splashDur.Value;
-            Int32 test3 = decimal.ToInt32(test2 * 1000);
-            RGTNG5.Module1.accessSplashDur(true, test3);
+            RGTNG5.Module1.accessSplashDur(true, decimal.ToInt32(splashDur.Value * 1000));
         }
 
         /// <summary>
@@ -1393,12 +1366,7 @@ namespace RGTNG5
         /// </summary>
         private void defTurn_ValueChanged(object sender, EventArgs e)
         {
-            decimal test = defTurn.Value;
-            decimal test2 = defTurn.Value;
-
-            Int32 test3 = decimal.ToInt32(test2);
-
-            RGTNG5.Module1.accessDefTurn(true, test3);
+            RGTNG5.Module1.accessDefTurn(true, decimal.ToInt32(defTurn.Value));
         }
 
         /// <summary>
