@@ -127,21 +127,10 @@ internal partial class Module1 {
     //************************************************
 
     internal static int accessSDMLock(int plrNum, [MarshalAs(UnmanagedType.U1)] bool access, [MarshalAs(UnmanagedType.U1)] bool lockm) {
-        player plrPtr = null;
-        int result;
-        bool logLockMode;
-        bool logAccess;
-        int logPlrNum;
-
-        logLockMode = lockm;
-        logAccess = access;
-        logPlrNum = plrNum;
-        log(true, "SDM Lock Overloaded - plrNum: " + logPlrNum + " access: " + logAccess + " LockMode: " + logLockMode);
+        log(true, "SDM Lock Overloaded - plrNum: " + plrNum + " access: " + access + " LockMode: " + lockm);
         // Resolves the player number to its player object and then shares the same lock logic.
-        plrPtr = getBIPlayer(plrNum);
-        result = accessSDMLock(plrPtr, access, lockm);
         //** Run Access Function
-        return result;
+        return accessSDMLock(getBIPlayer(plrNum), access, lockm);
     }
     //************************************************
     //** Access the Sudden Death Mode Variable
@@ -974,21 +963,10 @@ internal partial class Module1 {
     //************************************************
 
     internal static string appFileName(string name, string path) {
-        int dot;
-        string temp0 = null;
-        string temp1 = null;
-        string resp2 = null;
-        temp1 = null;
-        resp2 = null;
-        temp0 = null;
         // Inserts name before the last dot. For example, name "_1" and "save.dat" give
         // "save_1.dat". A path with no dot makes dot -1, and Substring throws.
-        dot = path.LastIndexOf('.');
-        temp0 = path.Substring(0, dot);
-        temp1 = path.Substring(dot + 1);
-        resp2 = temp0 + name + '.' + temp1;
-
-        return resp2;
+        int dot = path.LastIndexOf('.');
+        return path.Substring(0, dot) + name + '.' + path.Substring(dot + 1);
     }
 
     internal static unsafe NativeHandle* AllocPlayerHandle(NativeHandle* _Arg, player _Val) {

@@ -152,9 +152,7 @@ internal partial class Module1
             // range. With 5 and a range of 10..20 it is drawn from 5..25.
             aiGuess = aiNewRandom(aiStart - accessAIAccur(false, 5), aiEnd + accessAIAccur(false, 5));
             log(true, "Computer Move: Before Offset is - Start: " + aiStart + " and End: " + aiEnd);
-            int num = aiEnd + accessAIAccur(false, 5);
-            int num2 = aiStart - accessAIAccur(false, 5);
-            log(true, "Computer Move: Offset (If Any) is - Start: " + num2 + " and End: " + num);
+            log(true, "Computer Move: Offset (If Any) is - Start: " + (aiStart - accessAIAccur(false, 5)) + " and End: " + (aiEnd + accessAIAccur(false, 5)));
         }
         else if (aiCheck == 1)
         {
@@ -164,12 +162,8 @@ internal partial class Module1
             aiEnd = aiGuess - 1;
 
             aiGuess = aiNewRandom(aiStart - accessAIAccur(false, 5), aiEnd + accessAIAccur(false, 5));
-            int num = aiEnd;
-            int num2 = aiStart;
-            log(true, "Computer Move: Before Offset is - Start: " + num2 + " and End: " + num);
-            int num3 = aiEnd + accessAIAccur(false, 5);
-            int num4 = aiStart - accessAIAccur(false, 5);
-            log(true, "Computer Move: Offset (If Any) is - Start: " + num4 + " and End: " + num3);
+            log(true, "Computer Move: Before Offset is - Start: " + aiStart + " and End: " + aiEnd);
+            log(true, "Computer Move: Offset (If Any) is - Start: " + (aiStart - accessAIAccur(false, 5)) + " and End: " + (aiEnd + accessAIAccur(false, 5)));
         }
         else if (aiCheck == 2)
         {
@@ -179,12 +173,8 @@ internal partial class Module1
             aiStart = aiGuess + 1;
 
             aiGuess = aiNewRandom(aiStart - accessAIAccur(false, 5), aiEnd + accessAIAccur(false, 5));
-            int num = aiEnd;
-            int num2 = aiStart;
-            log(true, "Computer Move: Before Offset is - Start: " + num2 + " and End: " + num);
-            int num3 = aiEnd + accessAIAccur(false, 5);
-            int num4 = aiStart - accessAIAccur(false, 5);
-            log(true, "Computer Move: Offset (If Any) is - Start: " + num4 + " and End: " + num3);
+            log(true, "Computer Move: Before Offset is - Start: " + aiStart + " and End: " + aiEnd);
+            log(true, "Computer Move: Offset (If Any) is - Start: " + (aiStart - accessAIAccur(false, 5)) + " and End: " + (aiEnd + accessAIAccur(false, 5)));
         }
 
         // The guess is written both to the player's stored answer and to the visible text box.
@@ -201,8 +191,6 @@ internal partial class Module1
     {
         srand((uint)ReadTime64(null) + GetTickCount() / 2U);
 
-        int result;
-
         int _Size = end - start + 1;
         // rand() / 32768.0 lies in [0, 1) when rand() tops out at 32767. For example, start 10,
         // end 20 and rand() 16384 give size 11 and the result 10 + 5 = 15. If end is less than
@@ -210,9 +198,8 @@ internal partial class Module1
         int num = start + (int)(_Size * rand() / 32768.0);
 
         log(true, "Computer Guess: Guessing: " + num);
-        result = num;
 
-        return result;
+        return num;
     }
 
     internal static unsafe long ReadTime64(long* _Time)
@@ -771,8 +758,7 @@ internal partial class Module1
         addFileKey("Filler", "Enter Guess Here", false, useAutoPath);
         addFileKey("AI Time", "" + 1000, false, useAutoPath);
         addFileKey("AI SDM Odds", "" + 5, false, useAutoPath);
-        int num = 0;
-        addFileKey("AI Accur", "" + num, false, useAutoPath);
+        addFileKey("AI Accur", "" + 0, false, useAutoPath);
         addFileKey("Splash Dur", "" + 2000, false, useAutoPath);
         addFileKey("Def Turn", "" + 1, false, useAutoPath);
         log(true, "Finished Creating Setting File");
