@@ -970,49 +970,31 @@ internal partial class Module1 {
     }
 
     internal static unsafe NativeHandle* AllocPlayerHandle(NativeHandle* _Arg, player _Val) {
-        NativeHandle* result;
-        IntPtr local__pointer;
-        {
-            // GCHandle.Alloc keeps the player reachable for the garbage collector until
-            // FreePlayerHandle frees the handle. Each Alloc must be matched by exactly one Free.
-            local__pointer = (IntPtr)GCHandle.Alloc(_Val);
-            *(int*)_Arg = local__pointer.ToInt32();
-        }
-        result = _Arg;
-        return result;
+        // GCHandle.Alloc keeps the player reachable for the garbage collector until
+        // FreePlayerHandle frees the handle. Each Alloc must be matched by exactly one Free.
+        *(int*)_Arg = ((IntPtr)GCHandle.Alloc(_Val)).ToInt32();
+        return _Arg;
     }
 
     [DebuggerStepThrough()]
     internal static unsafe void FreePlayerHandle(NativeHandle* _Arg) {
-        IntPtr local__pointer;
-        GCHandle local_gch;
-        local__pointer = new IntPtr(*(int*)_Arg);
-        local_gch = (GCHandle)local__pointer;
+        GCHandle handle = (GCHandle)new IntPtr(*(int*)_Arg);
         // Freeing twice or reading after Free is invalid. Zeroing the slot afterwards leaves a
         // cleared marker instead of a stale value.
-        local_gch.Free();
+        handle.Free();
         *(int*)_Arg = 0;
         return;
     }
 
     internal static unsafe player GetPlayerFromHandle(NativeHandle* _Arg) {
-        player result;
-        IntPtr local__pointer;
-        GCHandle local_gch;
-
-        local__pointer = new IntPtr(*(int*)_Arg);
-        local_gch = (GCHandle)local__pointer;
+        GCHandle handle = (GCHandle)new IntPtr(*(int*)_Arg);
         // The cast throws if the handle's target is not a player.
-        result = (player)local_gch.Target;
-
-        return result;
+        return (player)handle.Target;
     }
 
     internal static unsafe long GetTimeSeconds(long* _Time) {
-        long result;
         // With a null pointer, _time64 only returns the seconds and writes nothing.
-        result = _time64(_Time);
-        return result;
+        return _time64(_Time);
     }
 
     internal static unsafe void ResetCounter() {

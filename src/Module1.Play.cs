@@ -51,8 +51,7 @@ internal static partial class Module1
 	{
 		// The handle is never freed here, so the string stays pinned in the GC handle table until
 		// it is released elsewhere. The whole handle is stored, a full word in a 64-bit process.
-		IntPtr handle = (IntPtr)GCHandle.Alloc((object)to);
-		*(IntPtr*)what = handle;
+		*(IntPtr*)what = (IntPtr)GCHandle.Alloc(to);
 		return what;
 	}
 

@@ -204,12 +204,7 @@ internal partial class Module1
 
     internal static unsafe long ReadTime64(long* _Time)
     {
-        long result;
-
-        long num = _time64(_Time);
-        result = num;
-
-        return result;
+        return _time64(_Time);
     }
 
     internal static unsafe void ReleaseStreamBuffers(std.FileStream* c)
@@ -265,8 +260,7 @@ internal partial class Module1
 
     internal static unsafe sbyte GetFillCharacter(std.StreamIos* c)
     {
-        sbyte result = *((sbyte*)c + 48);
-        return result;
+        return *((sbyte*)c + 48);
     }
 
     internal static unsafe std.FilePos* InitFilePos(std.FilePos* c, int _State, long _Fileposition)
@@ -279,20 +273,17 @@ internal partial class Module1
 
     internal static unsafe int GetFilePosState(std.FilePos* c)
     {
-        int result = *((int*)c + 4);
-        return result;
+        return *((int*)c + 4);
     }
 
     internal static unsafe long GetFileOffset(std.FilePos* c)
     {
-        long result = *((long*)((int)c + 8));
-        return result;
+        return *((long*)((int)c + 8));
     }
 
     internal static unsafe int ComputeAbsolutePosition(std.FilePos* c)
     {
-        int result = *((int*)c + 0) + *((int*)((int)c + 8));
-        return result;
+        return *((int*)c + 0) + *((int*)((int)c + 8));
     }
 
     /// <summary>
@@ -322,8 +313,7 @@ internal partial class Module1
         // The state is reset to closed on every path, including failures, so the object never
         // keeps a pointer to a closed file.
         InitStreamState(c, null, std.FileStreamBuf._Initfl._Closefl);
-        std.FileStreamBuf* result2 = result;
-        return result2;
+        return result;
     }
 
     internal static unsafe void InitStreamState(std.FileStreamBuf* c, _iobuf* _File, std.FileStreamBuf._Initfl _Which)
@@ -386,8 +376,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsStreamFlagSet(std.StreamFlag* c)
     {
-        bool result = *(sbyte*)c != 0;
-        return result;
+        return *(sbyte*)c != 0;
     }
 
     internal static unsafe void InitStreamIos(std.StreamIos* c, std.StreamBuffer* _Strbuf, [MarshalAs(UnmanagedType.U1)] bool _Isstd)
@@ -529,39 +518,15 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool UngetByte(sbyte* _Byte, _iobuf* _File)
     {
-        int num;
         // The cast through byte keeps a negative sbyte from becoming -1, which ungetc would treat
         // as EOF.
-        if (ungetc((int)((byte)(*_Byte)), _File) != -1)
-        {
-            num = 1;
-        }
-        else
-        {
-            num = 0;
-        }
-
-        bool result = num != 0;
-
-        return result;
+        return ungetc((byte)*_Byte, _File) != -1;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool WriteByte(sbyte _Byte, _iobuf* _File)
     {
-        int num;
-        if (fputc((int)_Byte, _File) != -1)
-        {
-            num = 1;
-        }
-        else
-        {
-            num = 0;
-        }
-
-        bool result = num != 0;
-
-        return result;
+        return fputc(_Byte, _File) != -1;
     }
 
     /// <summary>
@@ -575,37 +540,28 @@ internal partial class Module1
         {
             result = *_Meta;
         }
+        else if (EndOfFile() == 0)
+        {
+            result = 1;
+        }
         else
         {
-            int num;
-            if (EndOfFile() == 0)
-            {
-                num = 1;
-            }
-            else
-            {
-                num = 0;
-            }
-            result = num;
+            result = 0;
         }
 
-        int result2 = result;
-
-        return result2;
+        return result;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsSentryReady(std.CtypeFacet.sentry* c)
     {
-        bool result = *((sbyte*)c + 4) != 0;
-        return result;
+        return *((sbyte*)c + 4) != 0;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool HasSyncState()
     {
-        bool result = QuerySyncState();
-        return result;
+        return QuerySyncState();
     }
 
     internal static unsafe void LockMutexOf(std._Mutex* c)
@@ -634,51 +590,25 @@ internal partial class Module1
 
     internal static unsafe std.CtypeFacet* GetStreamBuf(std.StreamIos* c)
     {
-        std.CtypeFacet* result = (std.CtypeFacet*)*((int*)c + 11);
-        return result;
+        return (std.CtypeFacet*)*((int*)c + 11);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsGoodState(std.ios_base* c)
     {
-        int num;
-        if (GetIosState(c) == 0)
-        {
-            num = 1;
-        }
-        else
-        {
-            num = 0;
-        }
-
-        bool result = num != 0;
-
-        return result;
+        return GetIosState(c) == 0;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsFailOrBad(std.ios_base* c)
     {
-        int num;
         // The value 6 covers failbit and badbit. eofbit alone does not count as failure here.
-        if ((GetIosState(c) & 6) != 0)
-        {
-            num = 1;
-        }
-        else
-        {
-            num = 0;
-        }
-
-        bool result = num != 0;
-
-        return result;
+        return (GetIosState(c) & 6) != 0;
     }
 
     internal static unsafe std.StreamBuffer* GetRdbuf(std.StreamIos* c)
     {
-        std.StreamBuffer* result = (std.StreamBuffer*)*((int*)c + 10);
-        return result;
+        return (std.StreamBuffer*)*((int*)c + 10);
     }
 
     internal static unsafe void SetStateWithFlag(std.StreamIos* c, int _State, [MarshalAs(UnmanagedType.U1)] bool _Reraise)
@@ -700,8 +630,7 @@ internal partial class Module1
 
     internal static unsafe int GetIosState(std.ios_base* c)
     {
-        int result = *((int*)c + 2);
-        return result;
+        return *((int*)c + 2);
     }
 
     internal static unsafe void SetStateIfNonzero(std.StreamIos* c, int _State, [MarshalAs(UnmanagedType.U1)] bool _Reraise)
@@ -890,45 +819,29 @@ internal partial class Module1
 
     internal static unsafe std.NativeString* CreateStringFromPtr(std.NativeString* c, sbyte* _Ptr)
     {
-        std.NativeString* result = CreateStringFromPtr2(c, _Ptr);
-        return result;
+        return CreateStringFromPtr2(c, _Ptr);
     }
 
     internal static unsafe uint GetStringLength(std.NativeString* c)
     {
-        uint result = *((uint*)c + 5);
-        return result;
+        return *((uint*)c + 5);
     }
 
     internal static unsafe std.NativeString* CreateStringFromPtr2(std.NativeString* c, sbyte* _Ptr)
     {
-        std.NativeString* result = CreateStringFromPtr2(c, _Ptr, GetCStringLength(_Ptr));
-        return result;
+        return CreateStringFromPtr2(c, _Ptr, GetCStringLength(_Ptr));
     }
 
     internal static unsafe std.StringRef* CopyStringTo(std.NativeString* c, std.StringRef* s)
     {
         AssignStringRef(s, (std.StringRef*)c);
-        std.StringRef* result = s;
-        return result;
+        return s;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsEqualString(std.NativeString* _Left, std.NativeString* _Right)
     {
-        int num;
-        if (CompareStrings(_Left, _Right) == 0)
-        {
-            num = 1;
-        }
-        else
-        {
-            num = 0;
-        }
-
-        bool result = num != 0;
-
-        return result;
+        return CompareStrings(_Left, _Right) == 0;
     }
 
     internal static unsafe sbyte* GetCharAt(std.NativeString* c, uint _Off)
@@ -939,15 +852,12 @@ internal partial class Module1
             _invalid_parameter_noinfo();
         }
 
-        sbyte* result = (sbyte*)GetStringData(c) + _Off;
-
-        return result;
+        return (sbyte*)GetStringData(c) + _Off;
     }
 
     internal static unsafe int CompareMemory(sbyte* _First1, sbyte* _First2, uint _Count)
     {
-        int result = memcmp(_First1, _First2, _Count);
-        return result;
+        return memcmp(_First1, _First2, _Count);
     }
 
     /// <summary>
@@ -968,65 +878,51 @@ internal partial class Module1
         }
 
         int result;
-        uint num2;
-        uint num5;
+        int _Diff;
+        uint _Len;
 
         if (_N0 < _Count)
         {
-            num5 = _N0;
+            _Len = _N0;
         }
         else
         {
-            num5 = _Count;
+            _Len = _Count;
         }
-        num2 = (uint)CompareMemory((sbyte*)GetStringData(c) + _Off, _Ptr, num5);
+        _Diff = CompareMemory((sbyte*)GetStringData(c) + _Off, _Ptr, _Len);
 
         // When the shared prefix is equal, the shorter side sorts first. For example, "abc"
         // against "abcd" compares 3 bytes equal, then 3 < 4 gives -1.
-        if (num2 != 0)
+        if (_Diff != 0)
         {
-            result = (int)num2;
+            result = _Diff;
+        }
+        else if (_N0 < _Count)
+        {
+            result = -1;
+        }
+        else if (_N0 == _Count)
+        {
+            result = 0;
         }
         else
         {
-            int num3;
-            if (_N0 < _Count)
-            {
-                num3 = -1;
-            }
-            else
-            {
-                int num4;
-                if (_N0 == _Count)
-                {
-                    num4 = 0;
-                }
-                else
-                {
-                    num4 = 1;
-                }
-                num3 = num4;
-            }
-            result = num3;
+            result = 1;
         }
 
-        int result2 = result;
-
-        return result2;
+        return result;
     }
 
     internal static unsafe int CompareStrings(std.NativeString* c, std.NativeString* _Right)
     {
         // The whole of c is compared against the whole of _Right.
-        int result = CompareStrings(c, 0u, *((uint*)c + 5), GetStringData(_Right), GetStringSize(_Right));
-        return result;
+        return CompareStrings(c, 0u, *((uint*)c + 5), GetStringData(_Right), GetStringSize(_Right));
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsOutSentryGood(std.OutputStream.sentry* c)
     {
-        bool result = *((sbyte*)c + 4) != 0;
-        return result;
+        return *((sbyte*)c + 4) != 0;
     }
 
     internal static unsafe void CloseOutSentry(std.OutputStream.sentry* c)
@@ -1037,16 +933,14 @@ internal partial class Module1
 
     internal static unsafe int GetFileStat(sbyte* _Filename, stat* s)
     {
-        int result = _stat64i32(_Filename, (_stat64i32*)s);
-        return result;
+        return _stat64i32(_Filename, (_stat64i32*)s);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool IsEofFlagSet(std.ios_base* c)
     {
         // Bit 1 is eofbit.
-        bool result = (GetIosState(c) & 1) != 0;
-        return result;
+        return (GetIosState(c) & 1) != 0;
     }
 
     /// <summary>
